@@ -250,8 +250,8 @@ namespace InfoMaster
             if (selidx < 0) return;
             //追加の画像バイナリをセット
             ImageConverter imgConv = new ImageConverter();
-            // A null image converts to an empty array, so a length of 0 means there is no picture.
-            byte[] imgData = (byte[])imgConv.ConvertTo(pboxPic.Image, typeof(byte[]));
+            // No image gives an empty array, so a length of 0 means there is no picture.
+            byte[] imgData = pboxPic.Image == null ? new byte[0] : (byte[])imgConv.ConvertTo(pboxPic.Image, typeof(byte[]));
 
             TagFileInfo tagFileInfo = realTagFileList[selidx];
             List<MP3Frame> frameList = tagFileInfo.FrameS;
@@ -407,7 +407,7 @@ namespace InfoMaster
             string genreData = cmbGenr.Text;
             AddNewGenr(genreData);
             if (!ChgTxtData(genreData, FrameID.TCON))
-                txtCom.Text="";
+                cmbGenr.Text="";
         }
         private void txtLyric_TextChanged(object sender, EventArgs e)
         {
@@ -434,7 +434,7 @@ namespace InfoMaster
             new System.Xml.XmlReaderSettings();
             settings.IgnoreWhitespace = true;
             System.Xml.XmlReader reader =
-            System.Xml.XmlReader.Create(xml);
+            System.Xml.XmlReader.Create(xml, settings);
             string ret = "";
 
             while (reader.Read())
@@ -572,7 +572,7 @@ namespace InfoMaster
                 if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
                 {
                     //ディレクトリだったけど、マルチなら無視すりゅ
-                    return Directory.GetFiles(item[0], "*.MP3", SearchOption.TopDirectoryOnly);
+                    return onlyMP3(Directory.GetFiles(item[0], "*", SearchOption.TopDirectoryOnly));
                 }
             }
             List<string> lstr=new List<string>();
@@ -758,7 +758,7 @@ namespace InfoMaster
             // Progress counts only checked rows. Example: with 3 checked rows the bar goes 1, 2, 3
             // out of 3.
             int cnt = 0;
-            foreach (int idx in lstChkFile.CheckedIndices)
+            foreach (int idx in new System.Collections.ArrayList(lstChkFile.CheckedIndices))
             {
                 TagFileInfo tagFileInfo = realTagFileList[idx];
                 string filePath = tagFileInfo.FilePath;
@@ -908,7 +908,7 @@ namespace InfoMaster
             lstChkFile.Items.Clear();
             foreach (TagFileInfo tfi in realTagFileList)
             {
-                lstChkFile.Items.Add(tfi.DispInfo);
+                lstChkFile.Items.Add(tfi.DispInfo, tfi.DataChange);
                 //ｺﾝﾎﾞにｾｯﾄするためのｼﾞｬﾝﾙｼﾞｬﾝﾙ取得
                 List<MP3Frame> lmf = tfi.FrameS;
                 if (lmf == null) continue;

@@ -118,7 +118,8 @@ namespace ImgSerch
             // Each thumbnail's Name holds its array index as text, set in the Load loop; renaming
             // a box breaks this parse.
             int nums = int.Parse(((PictureBox)sender).Name);
-            this.parentFrm.pboxPic.Image = picBoxes[nums].Image;
+            // A copy, because the main window disposes its cover when it shows another file.
+            this.parentFrm.pboxPic.Image = (Image)picBoxes[nums].Image.Clone();
         }
 
         internal void Serch(string srchStr)

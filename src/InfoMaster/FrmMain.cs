@@ -108,6 +108,9 @@ namespace InfoMaster
                         break;
                     }
                     pboxPic.Image = img;
+                    // The frame keeps the bytes that pboxPic_Paint gets back from the image (Mono
+                    // encodes it anew), so showing the file does not count as a change.
+                    frame.dataObj = imgConv.ConvertTo(img, typeof(byte[]));
                     string picSize = pboxPic.Image.Width.ToString();
                     picSize += "X" + pboxPic.Image.Height.ToString();
                     txtPicSize.Text = picSize;

@@ -51,12 +51,15 @@ namespace InfoMaster.Tests
         [Fact]
         public void SelectedRowFillsTheFields()
         {
+            // A cover from another encoder: a comment segment that the picture box's JPEG won't have.
+            List<byte> jpeg = new List<byte>(Ui.Picture(40, 30, ImageFormat.Jpeg));
+            jpeg.InsertRange(2, new byte[] { 0xFF, 0xFE, 0, 6, (byte)'c', (byte)'o', (byte)'m', (byte)'m' });
             string dir = Ui.TempDir();
             string a = Ui.Mp3(dir, "a.mp3", ChrCode.ShiftJIS, Ui.Text(FrameID.TIT2, "x"));
             string b = Ui.Mp3(dir, "b.mp3", ChrCode.UTF16, Ui.Text(FrameID.TIT2, "曲"), Ui.Text(FrameID.TPE1, "歌手"),
                 Ui.Text(FrameID.TALB, "アルバム"), Ui.Text(FrameID.TYER, "2001"), Ui.Text(FrameID.TRCK, "3"),
                 Ui.Text(FrameID.TCON, "演歌"), Ui.Text(FrameID.COMM, "コメント"), Ui.Text(FrameID.USLT, "歌詞"),
-                new MP3Frame(Ui.Picture(40, 30, ImageFormat.Jpeg), ChrCode.UTF16, FrameID.APIC));
+                new MP3Frame(jpeg.ToArray(), ChrCode.UTF16, FrameID.APIC));
             FrmMain f = Ui.Open();
             Ui.Drop(f, a, b);
             List(f).SelectedIndex = 1;
@@ -66,6 +69,7 @@ namespace InfoMaster.Tests
             Assert.True(Ui.Get<RadioButton>(f, "rdoUTF").Checked);
             Assert.NotNull(f.pboxPic.Image);
             Assert.Contains("演歌", f.IniData.Ganr);
+            f.pboxPic.Refresh();
             Assert.False(List(f).GetItemChecked(1));
             f.Close();
         }

@@ -106,6 +106,8 @@ namespace ImgSerch
                 }
                 lblSize[i].Location = new Point(nLblX, nPointY + sizY + fix);
                 lblSize[i].Size = new Size(lblSX, lblSY);
+                // Sized to its text: under Mono a label shorter than a line of its font draws no text.
+                lblSize[i].AutoSize = true;
                 nTableCnt++;
                 
                 this.Controls.Add(picBoxes[i]);

@@ -59,6 +59,7 @@ namespace InfoMaster.Tests
             Assert.All(g.picBoxes, p => Assert.NotNull(p.Image));
             Assert.Equal(new Size(80, 80), g.picBoxes[0].Size);
             Assert.Equal(new[] { "10X5", "17X5" }, new[] { g.lblSize[0].Text, g.lblSize[7].Text });
+            Assert.True(g.lblSize[0].Height >= g.lblSize[0].PreferredHeight);
 
             Ui.Call(g, "images_Click", g.picBoxes[3], EventArgs.Empty);
             f.pboxPic.Refresh();

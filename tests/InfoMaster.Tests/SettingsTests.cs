@@ -60,13 +60,16 @@ namespace InfoMaster.Tests
         /// <summary>Runs the menu item's click, and the action on the dialog that it opens.</summary>
         static void Menu<T>(FrmMain f, string item, Action<T> onDialog) where T : Form
         {
+            Exception error = null;
             f.BeginInvoke((MethodInvoker)delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().Single();
-                try { onDialog(dialog); }
-                finally { dialog.Close(); }
+                // A failure is thrown after the dialog closes, not into its message loop.
+                try { onDialog(Application.OpenForms.OfType<T>().Single()); }
+                catch (Exception ex) { error = ex; }
+                foreach (T dialog in Application.OpenForms.OfType<T>().ToList()) dialog.Close();
             });
             Ui.Call(f, item, null, EventArgs.Empty);
+            if (error != null) throw error;
         }
 
         [Fact]

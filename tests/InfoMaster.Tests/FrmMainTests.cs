@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MP3TagLib;
 using Xunit;
@@ -24,7 +25,7 @@ namespace InfoMaster.Tests
             File.WriteAllText(Path.Combine(dir, "c.txt"), "text");
             FrmMain f = Ui.Open();
             Ui.Drop(f, a, b);
-            Assert.Equal(new object[] { "a.mp3(曲/歌手)", "b.mp3(タグはありません)" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(List(f).Items)));
+            Assert.Equal(new object[] { "a.mp3(曲/歌手)", "b.mp3(タグはありません)" }, List(f).Items.Cast<object>().ToArray());
 
             Ui.Call(f, "btnLstClr_Click", null, EventArgs.Empty);
             Ui.Drop(f, dir);
@@ -166,7 +167,7 @@ namespace InfoMaster.Tests
             Ui.Drop(f, Ui.Mp3(dir, "a.mp3", ChrCode.ShiftJIS, Ui.Text(FrameID.TIT2, "a")), Ui.Mp3(dir, "b.mp3", ChrCode.ShiftJIS, Ui.Text(FrameID.TIT2, "b")));
             List(f).SelectedIndex = 1;
             Ui.Call(f, "lstChkFile_KeyDown", null, new KeyEventArgs(Keys.Delete));
-            Assert.Equal(new[] { "a.mp3(a/[アーティストなし])" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<string>(List(f).Items)));
+            Assert.Equal(new[] { "a.mp3(a/[アーティストなし])" }, List(f).Items.Cast<string>().ToArray());
             Assert.Single(Files(f));
             Assert.Equal(0, List(f).SelectedIndex);
             Assert.Equal("a", Text(f, "txtTitle"));

@@ -128,12 +128,16 @@ namespace ImgSerch
         {
             this.txtSrchStr.Text = srchStr;
 
-            // Clears the previous results first, so old pictures do not remain beside the new
-            // ones.
+            // Clears the previous results first, so old pictures and sizes do not remain beside
+            // the new ones. The main window has its own copy of a picture that was clicked.
             for (int i = 0; i < picBoxes.Length; i++)
             {
                 if (picBoxes[i].Image != null)
+                {
+                    picBoxes[i].Image.Dispose();
                     picBoxes[i].Image = null;
+                }
+                lblSize[i].Text = "";
             }
 
             imgURL.Clear();
@@ -168,7 +172,11 @@ namespace ImgSerch
                 Bitmap img;
                 try
                 {
-                    img = new Bitmap(stream);
+                    // The bitmap reads its stream for as long as it lives, so it gets its own copy
+                    // in memory, and the download stream can be closed.
+                    MemoryStream ms = new MemoryStream();
+                    stream.CopyTo(ms);
+                    img = new Bitmap(ms);
                 }
                 catch (Exception)
                 {
@@ -194,6 +202,7 @@ namespace ImgSerch
                 if (7 < (++i)) // ピクチャーボックスは８つ上限
                     break;
             }
+            wc.Dispose();
         }
 
         private void FormGserch_FormClosing(object sender, FormClosingEventArgs e)

@@ -320,6 +320,7 @@ namespace InfoMaster
             this.cmbGenr.Name = "cmbGenr";
             this.cmbGenr.Size = new System.Drawing.Size(131, 20);
             this.cmbGenr.TabIndex = 6;
+            this.cmbGenr.Leave += new System.EventHandler(this.cmbGenr_Leave);
             this.cmbGenr.TextChanged += new System.EventHandler(this.cmbGenr_TextChanged);
             // 
             // txtTitle

@@ -404,13 +404,17 @@ namespace InfoMaster
         private void cmbGenr_TextChanged(object sender, EventArgs e)
         {
             if (!cmbGenr.Focused) return;
-            // Each focused genre edit is added to the saved genre list before it is stored in the
-            // frame.
+            // Each focused genre edit is stored in the frame; the genre joins the saved genre list
+            // when the box is left, so the steps of the typing do not.
             List<MP3Frame> mf = GetDispFrameS();
             string genreData = cmbGenr.Text;
-            AddNewGenr(genreData);
             if (!ChgTxtData(genreData, FrameID.TCON))
                 cmbGenr.Text="";
+        }
+        private void cmbGenr_Leave(object sender, EventArgs e)
+        {
+            if (cmbGenr.Text.Trim() != "")
+                AddNewGenr(cmbGenr.Text);
         }
         private void txtLyric_TextChanged(object sender, EventArgs e)
         {
@@ -606,7 +610,8 @@ namespace InfoMaster
             if (ext.ToUpper() == ".JPG" || ext.ToUpper()==".JPEG")
             {
                 // Assigning the image causes a repaint, and pboxPic_Paint then copies it into the
-                // selected file's frames.
+                // selected file's frames. The old image is disposed to release its file.
+                if (pboxPic.Image != null) pboxPic.Image.Dispose();
                 pboxPic.Image = Image.FromFile(fileName);
                 string picSize = pboxPic.Image.Width.ToString();
                 picSize += "X" + pboxPic.Image.Height.ToString();
@@ -765,7 +770,8 @@ namespace InfoMaster
             {
                 TagFileInfo tagFileInfo = realTagFileList[idx];
                 string filePath = tagFileInfo.FilePath;
-                TagWrite(tagFileInfo);
+                // A file that could not be written keeps its edits and its check.
+                if (!TagWrite(tagFileInfo)) continue;
                 // After writing, the file is read again, so the list entry shows what was actually
                 // saved, and its change flag starts cleared.
                 TagFileInfo tfi = new TagFileInfo(filePath);
@@ -782,7 +788,7 @@ namespace InfoMaster
                 progBarSave.Value = ++cnt;
             }
         }
-        private void TagWrite(TagFileInfo tagFileInfo)
+        private bool TagWrite(TagFileInfo tagFileInfo)
         {
             MP3Tag mt = new MP3Tag();
             string filePath = tagFileInfo.FilePath;
@@ -797,8 +803,9 @@ namespace InfoMaster
             catch (NotJPEG)
             {
                 MessageBox.Show("JPEG画像でありません");
+                return false;
             }
-            return;
+            return true;
         }
         private void lstChkFile_SelectedIndexChanged(object sender, EventArgs e)
         {

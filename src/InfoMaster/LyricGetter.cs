@@ -46,6 +46,7 @@ namespace InfoMaster
             {
                 string teststr = LyricsMasterPath + "\\ExtSupport.js";
                 System.Diagnostics.Process p = System.Diagnostics.Process.Start(teststr);
+                if (p != null) p.Dispose();
             }
             // The request file is written straight after starting, with no wait for the new
             // process.

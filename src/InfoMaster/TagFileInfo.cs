@@ -55,13 +55,15 @@ namespace InfoMaster
 
             try
             {
-                // When NotMP3File is thrown, frameS keeps its empty list, so the "not MP3" note is
-                // followed by the title/artist text.
+                // When NotMP3File is thrown, frameS keeps its empty list, and the row shows only
+                // the "not MP3" note.
                 frameS = tg.Read(path);
             }
             catch (NotMP3File)
             {
                 path_NameOnly += "MP3ファイルでありません)";
+                dispInfo = path_NameOnly;
+                return;
             }
 
             if (frameS == null)

@@ -86,11 +86,14 @@ namespace InfoMaster.Tests
             Ui.Drop(f, Ui.Mp3(dir, "a.mp3", ChrCode.ShiftJIS), Ui.Mp3(dir, "b.mp3", ChrCode.ShiftJIS, Ui.Text(FrameID.TIT2, "t")));
             List(f).SelectedIndex = 1;
             Application.DoEvents();
+            // The genre joins the saved genres when the box is left, not at each step of the typing.
+            Ui.Type(f.cmbGenr, "ポ");
+            f.cmbGenr.Text = "ポップス";
             Ui.Type(Ui.Get<TextBox>(f, "txtTitle"), "新しい曲");
-            Ui.Type(f.cmbGenr, "ポップス");
             Assert.Equal("新しい曲", Files(f)[1].FrameS.Find(m => m.frameID == FrameID.TIT2).dataObj);
             Assert.Equal("ポップス", Files(f)[1].FrameS.Find(m => m.frameID == FrameID.TCON).dataObj);
             Assert.Contains("ポップス", f.IniData.Ganr);
+            Assert.DoesNotContain("ポ", f.IniData.Ganr);
             Assert.Equal("新しい曲", Text(f, "txtSrchLMtitle"));
             Assert.True(List(f).GetItemChecked(1));
 
@@ -144,6 +147,18 @@ namespace InfoMaster.Tests
             Assert.Single(new MP3Tag().Read(c));
             Assert.Empty(List(f).CheckedIndices);
             Assert.Equal(2, Ui.Get<ProgressBar>(f, "progBarSave").Value);
+
+            // A cover that isn't JPEG is refused with a message, and the file keeps its edits and check.
+            List(f).SelectedIndex = 0;
+            Application.DoEvents();
+            Ui.Type(Ui.Get<TextBox>(f, "txtArtist"), "歌手2");
+            f.pboxPic.Image = new Bitmap(new MemoryStream(Ui.Picture(4, 4, ImageFormat.Png)));
+            f.pboxPic.Refresh();
+            f.BeginInvoke((MethodInvoker)delegate { Application.OpenForms.Cast<Form>().Single(m => m.Modal).Close(); });
+            Ui.Click(f, "btnTagWrite");
+            Assert.True(List(f).GetItemChecked(0));
+            Assert.Equal("歌手2", Files(f)[0].FrameS.Find(m => m.frameID == FrameID.TPE1).dataObj);
+            Assert.Equal("歌手0", new MP3Tag().Read(a).Find(m => m.frameID == FrameID.TPE1).dataObj);
             f.Close();
         }
 

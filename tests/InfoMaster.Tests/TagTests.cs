@@ -75,7 +75,7 @@ namespace InfoMaster.Tests
             Assert.Equal("b.mp3([タイトルなし]/歌手)", new TagFileInfo(Ui.Mp3(dir, "b.mp3", ChrCode.ShiftJIS, Ui.Text(FrameID.TPE1, "歌手"))).DispInfo);
             Assert.Equal("c.mp3(タグはありません)", new TagFileInfo(Ui.Mp3(dir, "c.mp3", ChrCode.ShiftJIS)).DispInfo);
             Assert.Equal("v4.mp3(タグ読出し不能)[タイトルなし]/[アーティストなし])", new TagFileInfo(v4).DispInfo);
-            Assert.Equal("d.txt(MP3ファイルでありません)タグ読出し不能)[タイトルなし]/[アーティストなし])", new TagFileInfo(txt).DispInfo);
+            Assert.Equal("d.txt(MP3ファイルでありません)", new TagFileInfo(txt).DispInfo);
         }
     }
 }

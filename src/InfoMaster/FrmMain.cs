@@ -38,7 +38,7 @@ namespace InfoMaster
         {
             // Must run before the frames are shown, because DispA_Frame fills only the fields it
             // has a frame for and would leave values from the previously selected file.
-            ClerDipData();
+            ClearDispData();
             if (_frameS == null) return;
             foreach (MP3Frame frame in _frameS)
             {
@@ -53,7 +53,7 @@ namespace InfoMaster
         /// The old cover image is disposed before being dropped so its GDI+ handle is released. The
         /// picture box never shares it with anything else.
         /// </summary>
-        private void ClerDipData()
+        private void ClearDispData()
         {
             txtAlbm.Text    = "";
             txtArtist.Text  = "";
@@ -79,7 +79,7 @@ namespace InfoMaster
         private ChrCode DispA_Frame(MP3Frame frame)
         {
             //こちらは ChrCode.ShiftJIS だと必ず入る！
-            ChrCode porC = ChrCode.ShiftJIS;
+            ChrCode chrCod = ChrCode.ShiftJIS;
             string sval = "";
             try
             {
@@ -158,7 +158,7 @@ namespace InfoMaster
                 default:
                     break;
             }
-            return porC;
+            return chrCod;
         }
         /// <summary>
         /// Builds a new frame list from the form. Fields that are blank or whitespace are left out,
@@ -166,7 +166,7 @@ namespace InfoMaster
         /// </summary>
         private List<MP3Frame> GetDispFrameS()
         {
-            List<MP3Frame> MP3FrameSs = new List<MP3Frame>();
+            List<MP3Frame> frameList = new List<MP3Frame>();
             //文字コードのセット
             ChrCode charC;
             if (rdoSjis.Checked)
@@ -178,50 +178,50 @@ namespace InfoMaster
             txt = txtTitle.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TIT2);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TIT2);
+                frameList.Add(m3fs);
             }
             txt = txtArtist.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TPE1);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TPE1);
+                frameList.Add(m3fs);
             }
             txt = txtAlbm.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TALB);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TALB);
+                frameList.Add(m3fs);
             }
             txt = txtYear.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TYER);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TYER);
+                frameList.Add(m3fs);
             }
             txt = txtTrck.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TRCK);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TRCK);
+                frameList.Add(m3fs);
             }
             txt = txtCom.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.COMM);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.COMM);
+                frameList.Add(m3fs);
             }
             txt = txtLyric.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.USLT);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.USLT);
+                frameList.Add(m3fs);
             }
             txt = cmbGenr.Text;
             if (txt.Trim() != "")
             {
-                m3fs = GetDisdAdata(txt, charC, FrameID.TCON);
-                MP3FrameSs.Add(m3fs);
+                m3fs = GetDispAData(txt, charC, FrameID.TCON);
+                frameList.Add(m3fs);
             }
             if (pboxPic.Image != null)
             {
@@ -232,11 +232,11 @@ namespace InfoMaster
                 m3f.dataObj = data;
                 m3f.dataChr = charC;
                 m3f.frameID = FrameID.APIC;
-                MP3FrameSs.Add(m3f);
+                frameList.Add(m3f);
             }
-            return MP3FrameSs;
+            return frameList;
         }
-        private MP3Frame GetDisdAdata(string str,ChrCode chrCod,FrameID frameID)
+        private MP3Frame GetDispAData(string str,ChrCode chrCod,FrameID frameID)
         {
             MP3Frame m3k = new MP3Frame() { dataObj = str, dataChr = chrCod, frameID = frameID };
             return m3k;
@@ -279,16 +279,16 @@ namespace InfoMaster
                 byte[] notdata = { 0x01 };
                 frame = new MP3Frame(notdata, chrCod, FrameID.APIC); 
             }
-            byte[] imgdat = (byte[])frame.dataObj;
+            byte[] frameData = (byte[])frame.dataObj;
             //同じものがあったら、何もしない（入れ替わり変更がなされないように）
-            if (imgdat.Length == imgData.Length)
+            if (frameData.Length == imgData.Length)
                 return;
             if (imgData.Length == 0)
                 tagFileInfo.FrameS.Remove(frame);
 
             // A new frame is added. If the file had no frame list yet, one is created and attached
             // first.
-            if (imgdat.Length == 1)
+            if (frameData.Length == 1)
             {
                 if (frameList == null)
                 {
@@ -300,7 +300,7 @@ namespace InfoMaster
             }
             // An existing frame is removed and added again with the new bytes, which moves it to
             // the end of the list.
-            if (imgData.Length != 0 && imgdat.Length != 1)
+            if (imgData.Length != 0 && frameData.Length != 1)
             {
                 tagFileInfo.FrameS.Remove(frame);
                 frame.dataObj = imgData;
@@ -369,7 +369,7 @@ namespace InfoMaster
         }
         /// <summary>
         /// The Focused guard means only typing by the user is recorded. Text set by DispFrameS or
-        /// ClerDipData while another control has focus does not mark the file as changed.
+        /// ClearDispData while another control has focus does not mark the file as changed.
         /// </summary>
         private void txtTitle_TextChanged(object sender, EventArgs e)
         {
@@ -656,7 +656,7 @@ namespace InfoMaster
             lstChkFile.Items.Clear();
             realTagFileList.Clear();
             //以下を忘れ無い事
-            ClerDipData();
+            ClearDispData();
             progBarSave.Value = 0;
         }
 
@@ -838,7 +838,7 @@ namespace InfoMaster
             realTagFileList.RemoveAt(delIdx);
             if (lstChkFile.Items.Count == 0)
             {
-                ClerDipData();
+                ClearDispData();
             }
             else
             {

@@ -102,9 +102,8 @@ namespace InfoMaster
                         // label keep their cleared state.
                         img = (Image)imgConv.ConvertFrom(frame.dataObj);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string m = ex.Message;
                         break;
                     }
                     pboxPic.Image = img;
@@ -238,8 +237,7 @@ namespace InfoMaster
         }
         private MP3Frame GetDispAData(string str,ChrCode chrCod,FrameID frameID)
         {
-            MP3Frame m3k = new MP3Frame() { dataObj = str, dataChr = chrCod, frameID = frameID };
-            return m3k;
+            return new MP3Frame() { dataObj = str, dataChr = chrCod, frameID = frameID };
         }
         /// <summary>
         /// Runs on every repaint. It uses the byte length of the displayed image to detect a cover
@@ -292,7 +290,7 @@ namespace InfoMaster
             {
                 if (frameList == null)
                 {
-                    frameList = new System.Collections.Generic.List<MP3Frame>();
+                    frameList = new List<MP3Frame>();
                     tagFileInfo.FrameS = frameList;
                 }
                 frame.dataObj = imgData;
@@ -406,9 +404,7 @@ namespace InfoMaster
             if (!cmbGenr.Focused) return;
             // Each focused genre edit is stored in the frame; the genre joins the saved genre list
             // when the box is left, so the steps of the typing do not.
-            List<MP3Frame> mf = GetDispFrameS();
-            string genreData = cmbGenr.Text;
-            if (!ChgTxtData(genreData, FrameID.TCON))
+            if (!ChgTxtData(cmbGenr.Text, FrameID.TCON))
                 cmbGenr.Text="";
         }
         private void cmbGenr_Leave(object sender, EventArgs e)
@@ -489,7 +485,6 @@ namespace InfoMaster
                 cmbGenr.Items.Add(gr);
             }
 
-            System.Drawing.Point pt = this.Location;
             //初期化ﾌｧｲﾙを、LyricMasterの位置から探せなければいけないので
             string[] setupInitPath = Environment.GetCommandLineArgs();
 
@@ -502,11 +497,9 @@ namespace InfoMaster
             //MLTOOL.exeからCALLされている時
             if (setupInitPath.Length > 1) 
             {
-                string muzFiles = "";
-                muzFiles = setupInitPath[1];
-                string[] mufiles=muzFiles.Split('*');
+                string[] muzFiles = setupInitPath[1].Split('*');
 
-                string[] mp3Files = onlyMP3(mufiles);
+                string[] mp3Files = onlyMP3(muzFiles);
                 if (mp3Files == null || mp3Files.Length == 0) return;
                 DropFileDisp(mp3Files);
             }

@@ -29,7 +29,7 @@ namespace InfoMaster
             string teststr = LyricsMasterPath + "\\ExtSupport.js";
             try
             {
-                System.Diagnostics.Process p = System.Diagnostics.Process.Start(teststr);
+                Process.Start(teststr);
             }
             catch (Exception ex)
             {

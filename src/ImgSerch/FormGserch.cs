@@ -199,7 +199,7 @@ namespace ImgSerch
 
                 // Stops once all eight boxes are filled; results that fail to download or decode
                 // are skipped without using up a slot, so later results can fill the gap.
-                if (7 < (++i)) // ピクチャーボックスは８つ上限
+                if (picBoxes.Length <= (++i)) // ピクチャーボックスは８つ上限
                     break;
             }
             wc.Dispose();

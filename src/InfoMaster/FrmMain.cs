@@ -552,13 +552,13 @@ namespace InfoMaster
         }
         private void 初期設定ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmInit ab = new FrmInit();
-            ab.fMain=this;
+            FrmInit fi = new FrmInit();
+            fi.fMain=this;
             System.Drawing.Point pt = this.Location;
             pt.X += this.Width;
-            ab.StartPosition = FormStartPosition.Manual;
-            ab.Location = pt;
-            ab.ShowDialog();
+            fi.StartPosition = FormStartPosition.Manual;
+            fi.Location = pt;
+            fi.ShowDialog();
         }
 
         //--------------------------初期化--------------------------

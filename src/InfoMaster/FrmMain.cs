@@ -404,6 +404,7 @@ namespace InfoMaster
             if (!cmbGenr.Focused) return;
             // Each focused genre edit is stored in the frame; the genre joins the saved genre list
             // when the box is left, so the steps of the typing do not.
+            List<MP3Frame> mf = GetDispFrameS();
             if (!ChgTxtData(cmbGenr.Text, FrameID.TCON))
                 cmbGenr.Text="";
         }
